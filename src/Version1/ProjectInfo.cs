@@ -3,9 +3,9 @@ using System;
 namespace RENDARIO.Applications.GenericInterface.Version1
 {
     /// <summary>
-    /// Unlike the other Version1 types this class is not marked Serializable, so binary
-    /// serialization of it fails.
+    /// Project handed to a Version1 plug-in through its ProjectInfo setter.
     /// </summary>
+    [Serializable()]
     public class ProjectInfo : IProjectInfo
     {
         private readonly Guid projectId;
