@@ -52,7 +52,7 @@ namespace RENDARIO.Applications.GenericInterface.Version1
             this.exception = exception;
         }
 
-        #region IAutomationResult Members
+        #region IAutomationActivityResult Members
 
         public ActivityResult Result
         {

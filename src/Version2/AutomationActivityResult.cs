@@ -52,7 +52,7 @@ namespace RENDARIO.Applications.GenericInterface.Version2
             Exception = exception;
         }
 
-        #region IAutomationResult Members
+        #region IAutomationActivityResult Members
 
         public ActivityResult Result { get; set; }
 
